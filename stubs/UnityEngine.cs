@@ -37,8 +37,9 @@ public class GameObject
 
 	public T AddComponent<T>() where T : Component, new()
 	{
-		components.Add(new T { gameObject = this });
-		return (T)components[^1];
+		var component = new T { gameObject = this };
+		components.Add(component);
+		return component;
 	}
 
 	public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
